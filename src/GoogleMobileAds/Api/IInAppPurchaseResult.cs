@@ -1,0 +1,12 @@
+namespace GoogleMobileAds.Api
+{
+	/// <summary>
+	/// A finished purchase; FinishPurchase completes it.
+	/// </summary>
+	public interface IInAppPurchaseResult
+	{
+		string ProductId { get;}
+
+		void FinishPurchase();
+	}
+}
