@@ -93,11 +93,13 @@ static class Program
 			MemberInfo m = target.GetType ().GetMember (member).FirstOrDefault (x => x is FieldInfo || x is PropertyInfo);
 			if (m == null) continue;
 			Type type = m is FieldInfo f ? f.FieldType : ((PropertyInfo)m).PropertyType;
-			object value = Parse (type, values [0]);
+			object value;
 			if (type.IsArray) {
 				Array array = Array.CreateInstance (type.GetElementType (), values.Length);
 				for (int i = 0; i < values.Length; i++) array.SetValue (Parse (type.GetElementType (), values [i]), i);
 				value = array;
+			} else {
+				value = Parse (type, values [0]);
 			}
 			if (m is FieldInfo field) field.SetValue (target, value);
 			else ((PropertyInfo)m).SetValue (target, value);
@@ -108,7 +110,6 @@ static class Program
 
 	static object Parse (Type type, string text)
 	{
-		if (type.IsArray) return null;
 		if (type == typeof (Vector3)) {
 			float[] xy = text.Split (',').Select (s => float.Parse (s, CultureInfo.InvariantCulture)).ToArray ();
 			return new Vector3 (xy [0], xy [1]);

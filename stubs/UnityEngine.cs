@@ -277,7 +277,8 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Renderer stand-in: nothing is drawn, so the screen that ReadPixels reads is blank (black).
+	/// Renderer stand-in: nothing is drawn, so the screen is blank (black), as a new texture is, and
+	/// ReadPixels has nothing to copy.
 	/// </summary>
 	public class Texture2D : Object
 	{
@@ -291,11 +292,7 @@ namespace UnityEngine
 			pixels = new byte[width * height * 3];
 		}
 
-		public void ReadPixels (Rect source, int destX, int destY)
-		{
-			for (int y = destY; y < Math.Min (height, destY + (int)source.height); y++)
-				Array.Clear (pixels, (y * width + destX) * 3, Math.Min (width - destX, (int)source.width) * 3);
-		}
+		public void ReadPixels (Rect source, int destX, int destY) { }
 
 		public void Apply () { }
 
