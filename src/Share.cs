@@ -29,6 +29,7 @@ public class Share : MonoBehaviour {
 			screenTexture.Apply ();
 	
 			byte[] dataToSave = screenTexture.EncodeToPNG ();
+			Destroy (screenTexture);
 	
 			// The file name has one-second resolution, so two captures within the same second
 			// overwrite each other.
@@ -55,7 +56,7 @@ public class Share : MonoBehaviour {
 	
 						intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_STREAM"), uriObject);
 	
-						intentObject.Call<AndroidJavaObject> ("setType", "image/jpeg");
+						intentObject.Call<AndroidJavaObject> ("setType", "image/png");
 	
 		
 						AndroidJavaClass unity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");

@@ -53,8 +53,8 @@ public class choilaunha : Holdable
 	{
 		GM.current.getParticle (0, star.position);
 		anni [0].enabled = true;
-		anni [0].Play ("choilaunha", -1, 0f);
-		// A speed of -1 plays the mop clip backwards from the frame set by Play.
+		anni [0].Play ("choilaunha", -1, 1f);
+		// A speed of -1 plays the mop clip backwards from its last frame, set by Play.
 		anni [0].speed = -1;
 
 		anni [1].enabled = true;

@@ -64,8 +64,8 @@ public class voihoasen : Holdable
 		GM.current.getParticle (0, star.position);
 		vetsang.SetActive (true);
 		anni.enabled=true;
-		anni.Play("voinuoc",-1,0f);
-		// Plays "voinuoc" in reverse, the same way voisentam shuts off its tap.
+		anni.Play("voinuoc",-1,1f);
+		// Plays "voinuoc" in reverse from its end, the same way voisentam shuts off its tap.
 		anni.speed=-1;
 		AudioContainer.current.play(0);
 		Invoke("choose",1f);

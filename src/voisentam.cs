@@ -52,7 +52,7 @@ public class voisentam :Holdable{
 	void anvoinuoc()
 	{
 		anni.enabled = true;
-		anni.Play ("voinuoc", -1, 0f);
+		anni.Play ("voinuoc", -1, 1f);
 		anni.speed = -1;
 		if (paraGlobal.check_dc) {
 			

@@ -195,8 +195,13 @@ namespace UnityEngine
 	{
 		public float speed { get; set; } = 1;
 		public string state { get; private set; }
+		public float normalizedTime { get; private set; }
 
-		public void Play (string stateName, int layer, float normalizedTime) { state = stateName; }
+		public void Play (string stateName, int layer, float normalizedTime)
+		{
+			state = stateName;
+			this.normalizedTime = normalizedTime;
+		}
 	}
 
 	/// <summary>

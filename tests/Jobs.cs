@@ -239,6 +239,7 @@ public class Jobs : Scene
 		Player.Run (3);
 		Assert.Equal ("voinuoc", tap.anni.state);
 		Assert.Equal (-1, tap.anni.speed);
+		Assert.Equal (1, tap.anni.normalizedTime);
 		Assert.True (shampoo.collider2D.enabled);
 		Assert.Equal (tap.vt [1].position, hint2.transform.position);
 		Drag (shampoo, GameObject.Find ("hair").transform);
@@ -309,7 +310,9 @@ public class Jobs : Scene
 		Assert.True (brush.tieptheo.collider2D.enabled);
 		Player.Run (1.5f);
 		Assert.Equal ("choilaunha", mop.anni [0].state);
+		// Played backwards, the clip starts from its end.
 		Assert.Equal (-1, mop.anni [0].speed);
+		Assert.Equal (1, mop.anni [0].normalizedTime);
 		Assert.Equal ("voinuoc", mop.anni [1].state);
 		mop.gameObject.SendMessage ("complete");
 		Assert.False (mop.anni [0].enabled);
@@ -334,6 +337,7 @@ public class Jobs : Scene
 		Assert.Equal (0, shower.ban_.GetComponent<SpriteRenderer> ().material.color.a);
 		Assert.True (shower.vetsang.activeSelf);
 		Assert.Equal ("voinuoc", shower.anni.state);
+		Assert.Equal (1, shower.anni.normalizedTime);
 		Player.Run (1);
 		Assert.True (shower.menu_finish.activeSelf);
 	}
