@@ -18,10 +18,10 @@ public class Tween : MonoBehaviour {
 		}
 	
 	/// <summary>
-	/// Despite the name, pos is the target local scale; the tween always lasts one second.
+	/// The tween always lasts one second.
 	/// </summary>
-	public void ScaleTo(Transform trans, Vector3 pos, EaseType type){
-			TweenParms parms = new TweenParms ().Prop ("localScale", pos).Ease (type);
+	public void ScaleTo(Transform trans, Vector3 scale, EaseType type){
+			TweenParms parms = new TweenParms ().Prop ("localScale", scale).Ease (type);
 			
 			HOTween.To (trans, 1, parms);
 	}
