@@ -26,7 +26,7 @@ public class btn_xanuoc : MonoBehaviour {
 				if(check==0){
 			check++;
 
-			botxp b = this.bot.GetComponent<botxp>() as botxp;
+			botxp b = this.bot.GetComponent<botxp>();
 			b.isShow = true;
 			nuoc.SetActive (false);
 			anni[0].enabled = true;

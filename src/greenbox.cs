@@ -49,7 +49,7 @@ public class greenbox : MonoBehaviour
 
 	public void getRac ()
 	{
-		GameObject star2 = Instantiate (star, this.transform.position, Quaternion.identity) as GameObject;
+		Instantiate (star, this.transform.position, Quaternion.identity);
 		Invoke ("dongcua", 0.7f);
 		AudioContainer.current.play (0);
 	}

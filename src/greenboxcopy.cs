@@ -52,7 +52,7 @@ public class greenboxcopy : MonoBehaviour
 	
 	public void getRac ()
 	{
-		GameObject star2 = Instantiate (star, this.transform.position, Quaternion.identity) as GameObject;
+		Instantiate (star, this.transform.position, Quaternion.identity);
 		AudioContainer.current.play (0);
 		Invoke ("dongcua", 0.7f);
 	}

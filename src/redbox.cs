@@ -42,7 +42,7 @@ public class redbox : MonoBehaviour
 	public void getRac ()
 	{
 		Invoke ("dongcua", 0.7f);
-		GameObject star2 = Instantiate (star, this.transform.position, Quaternion.identity) as GameObject;
+		Instantiate (star, this.transform.position, Quaternion.identity);
 		AudioContainer.current.play (0);
 
 	}
