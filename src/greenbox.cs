@@ -35,11 +35,11 @@ public class greenbox : MonoBehaviour
 			// The item is disabled before CheckFull so the container sees it as already gone.
 			colli.gameObject.SetActive (false);
 			boxContainer.current.CheckFull ();
-			GameObject aba = Instantiate (rac, this.transform.position, Quaternion.identity) as GameObject;
+			GameObject racCopy = Instantiate (rac, this.transform.position, Quaternion.identity) as GameObject;
 			// GetComponent works on an inactive object, so the sprite can be read after
 			// SetActive(false).
 			greenitem ite = colli.gameObject.GetComponent<greenitem> ();
-			vutrac vrac = aba.GetComponent<vutrac> ();
+			vutrac vrac = racCopy.GetComponent<vutrac> ();
 			vrac.setSprite (ite.getSprite ());
 
 			Invoke ("getRac", 0.7f);

@@ -36,11 +36,11 @@ public class greenboxcopy : MonoBehaviour
 			// placed.
 			colli.gameObject.SetActive (false);
 			boxContainer.current.CheckFull ();
-			GameObject aba = Instantiate (rac, this.transform.position, Quaternion.identity) as GameObject;
+			GameObject racCopy = Instantiate (rac, this.transform.position, Quaternion.identity) as GameObject;
 			// Needs a greenitem component on the item, because its sprite is copied onto the
 			// spawned rubbish object.
 			greenitem ite = colli.gameObject.GetComponent<greenitem> ();
-			vutrac vrac = aba.GetComponent<vutrac> ();
+			vutrac vrac = racCopy.GetComponent<vutrac> ();
 			vrac.setSprite (ite.getSprite ());
 			
 			// The star and sound come 0.7 seconds after the drop, and the lid closes 0.7 seconds

@@ -27,11 +27,11 @@ public class redbox : MonoBehaviour
 			}
 			colli.gameObject.SetActive (false);
 			box2.current.CheckFull ();
-			GameObject aba = Instantiate (rac, this.transform.position, Quaternion.identity) as GameObject;
+			GameObject racCopy = Instantiate (rac, this.transform.position, Quaternion.identity) as GameObject;
 			// The item needs a reditem component, because its sprite is copied onto the spawned
 			// rubbish object.
 			reditem ite = colli.gameObject.GetComponent<reditem> ();
-			vutrac vrac = aba.GetComponent<vutrac> ();
+			vutrac vrac = racCopy.GetComponent<vutrac> ();
 			vrac.setSprite (ite.getSprite ());
 
 			Invoke ("getRac", 0.7f);
